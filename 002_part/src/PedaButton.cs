@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PedaButton : MonoBehaviour {
+
+	public bool PedalPressed;	
+	/// <summary>
+	/// Set on press and cleared on release, so this holds only while held.
+	/// </summary>
+	public void OnPress (object T) { if (Boo.Lang.Runtime.RuntimeServices.ToBool(T)) PedalPressed = true; else PedalPressed = false; }
+}
