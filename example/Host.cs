@@ -131,10 +131,10 @@ public class Host
 		var parts = new List<string> { scene, "shown: " + string.Join(" ", objects.Where(o => o.activeSelf).Select(o => o.name)) };
 		foreach (var o in objects)
 		{
-			if (o.GetComponent<Text>() != null)
-				parts.Add("balance: " + o.GetComponent<Text>().text);
-			if (o.GetComponent<Renderer>() != null)
-				parts.Add("car: " + o.GetComponent<Renderer>().sharedMaterial.name);
+			if (o.GetComponent<Text>() is Text balance)
+				parts.Add("balance: " + balance.text);
+			if (o.GetComponent<Renderer>() is Renderer car)
+				parts.Add("car: " + car.sharedMaterial.name);
 		}
 		foreach (var script in scripts)
 			switch (script)
