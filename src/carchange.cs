@@ -27,19 +27,19 @@ public class carchange : MonoBehaviour
 	public GameObject[] pCarDia;
 	public float changeInterval = 0.33f;
 	int CarPrice;
-    private Text footext;
+    private Text scoreText;
     public GameObject scoreTxt;
 	// Use this for initialization
 	void Start ()
     {
         racebttn.SetActive(true);
-        footext = scoreTxt.GetComponent<Text>();
+        scoreText = scoreTxt.GetComponent<Text>();
         rend = GameObject.Find("RVSport1Car_LOD1").GetComponent<Renderer>();
         rend.enabled = true;
         // Each visit to the garage starts on car 1, whatever was picked before.
         PlayerPrefs.SetInt("carmaterial", 0);
 		currentScore= PlayerPrefs.GetInt("RaceScore");
-		footext.text = "$ " + currentScore;
+		scoreText.text = "$ " + currentScore;
 		// A missing key reads as 0, so these checks only bring a missing or negative unlock flag
 		// to 0.
 		if(PlayerPrefs.GetInt("CarUnLock1") <= 0)
@@ -76,7 +76,7 @@ public class carchange : MonoBehaviour
         // Re-read every frame so the shown balance and the affordability checks in lock1-lock3
         // follow the stored score.
         currentScore = PlayerPrefs.GetInt("RaceScore");
-		footext.text = "$ " + currentScore;
+		scoreText.text = "$ " + currentScore;
 		
 		if(PlayerPrefs.GetInt("CarUnLock1") == 1 && PlayerPrefs.GetInt("CarUnLock2") == 1 && PlayerPrefs.GetInt("CarUnLock3") == 1)
 		{
@@ -234,7 +234,7 @@ public class carchange : MonoBehaviour
 		PlayerPrefs.SetInt("CarUnLock1",1);
 		PlayerPrefs.SetInt("carmaterial",1);
         PlayerPrefs.Save();
-		footext.text = "$ " + currentScore;
+		scoreText.text = "$ " + currentScore;
 		racebttn.SetActive(true);
 		lockbttn[0].SetActive(false);
 		pCarDia[0].SetActive(false);
@@ -249,7 +249,7 @@ public class carchange : MonoBehaviour
 		PlayerPrefs.SetInt("CarUnLock2",1);
 		PlayerPrefs.SetInt("carmaterial",2);
         PlayerPrefs.Save();
-		footext.text = "$ " + currentScore;
+		scoreText.text = "$ " + currentScore;
 		racebttn.SetActive(true);
 		lockbttn[1].SetActive(false);
 		pCarDia[1].SetActive(false);
@@ -264,7 +264,7 @@ public class carchange : MonoBehaviour
 		PlayerPrefs.SetInt("CarUnLock3",1);
 	PlayerPrefs.SetInt("carmaterial",3);
         PlayerPrefs.Save();
-		footext.text = "$ " + currentScore;
+		scoreText.text = "$ " + currentScore;
 		racebttn.SetActive(true);
 		lockbttn[2].SetActive(false);
 		pCarDia[2].SetActive(false);
