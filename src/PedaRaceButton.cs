@@ -6,5 +6,5 @@ public class PedaRaceButton : MonoBehaviour {
 	/// <summary>
 	/// Set on press and cleared on release, so this holds only while held.
 	/// </summary>
-	public void OnPress (object T) { if (Boo.Lang.Runtime.RuntimeServices.ToBool(T)) PedalRacePressed = true; else PedalRacePressed = false; }
+	public void OnPress (object isPressed) { if (Boo.Lang.Runtime.RuntimeServices.ToBool(isPressed)) PedalRacePressed = true; else PedalRacePressed = false; }
 }
