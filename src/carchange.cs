@@ -91,10 +91,6 @@ public class carchange : MonoBehaviour
 				racebttn.SetActive(true);
 				allUnLock.SetActive(false);
 		}
-		
-		
-		int index = Mathf.FloorToInt(Time.time / changeInterval);
-		index = index % materials.Length;
 	}
 	public void car1buttn()
 	{

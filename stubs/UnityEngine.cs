@@ -189,20 +189,6 @@ namespace UnityEngine
 			Console.WriteLine(message);
 		}
 	}
-
-	public static class Mathf
-	{
-		public static int FloorToInt(float f)
-		{
-			return (int)Math.Floor(f);
-		}
-	}
-
-	public static class Time
-	{
-		static readonly DateTime start = DateTime.Now;
-		public static float time { get { return (float)(DateTime.Now - start).TotalSeconds; } }
-	}
 }
 
 namespace UnityEngine.UI
